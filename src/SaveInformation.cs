@@ -1,0 +1,9 @@
+public class SaveInformation {
+
+    /// <summary>
+    /// Empty body; calling it saves nothing at present.
+    /// </summary>
+    public static void saveAllInformation()
+    {
+    }
+}

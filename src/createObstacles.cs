@@ -1,0 +1,122 @@
+using UnityEngine;
+
+/// <summary>
+/// Spawns one pair of diagonal blocks for every 4 units highPoint climbs, sometimes with a pickup
+/// or hazard between them. It also destroys tagged obstacles and bullets that leave the band
+/// between endPoint and highPoint.
+/// </summary>
+public class createObstacles : MonoBehaviour 
+{
+	
+	public GameObject highPoint;
+	public GameObject endPoint;
+	float startPos;
+	public GameObject block;
+	public GameObject[] obstacles;
+	public GameObject[] bullets;
+	public GameObject pointBlock;
+	public GameObject damage;
+	public GameObject spikes;
+	public GameObject slowStuff;
+
+	
+	// Use this for initialization
+	void Start () 
+	{
+		startPos = highPoint.transform.position.y;
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		//sets an array to all the asteroids
+		obstacles = GameObject.FindGameObjectsWithTag("obstacle");
+		//sets an array to all the bullets
+		bullets = GameObject.FindGameObjectsWithTag("Bullets");
+		
+		// The int overload excludes the max, so this is 1 to 9. Rolls of 8 and 9 spawn nothing
+		// extra in the gap.
+		int randys = Random.Range(1, 10);
+		//makes sure that we created blocks are 4 units far apart
+		if(highPoint.transform.position.y >= (startPos+4))
+		{
+			// The new baseline is the current height, not startPos+4, so the spacing is counted
+			// from where the last row actually spawned.
+			startPos = highPoint.transform.position.y;
+			GameObject obstacle = (GameObject)Instantiate(block, new Vector3(-3, highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
+			GameObject obstacle2 = (GameObject)Instantiate(block, new Vector3(3, highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
+			
+			//sets the tag of the blocks to obstacles
+			obstacle.gameObject.tag = "obstacle";
+			obstacle2.gameObject.tag = "obstacle";
+
+			float improv = Random.Range(1f, 5f);
+			// The two sizes always sum to 5, e.g. 3.5 on the left leaves 1.5 on the right, so the
+			// gap moves sideways while its width stays similar.
+			float improv1 = 5 - improv;
+			
+			obstacle.transform.localScale = new Vector3(improv, improv,.30f);
+			obstacle2.transform.localScale = new Vector3(improv1,  improv1,.30f);
+			
+			//creates a point blocK
+			if(randys == 1 || randys == 2)
+			{
+				// This is the midpoint of the gap, treating each block as a unit square. Rotated
+				// 45°, a block scaled s reaches s/√2 from its centre. With improv 3, the left edge
+				// is at -3+2.12 = -0.88 and the right edge at 3-1.41 = 1.59, so the midpoint is
+				// about 0.35.
+				GameObject pointStuff = (GameObject)Instantiate(pointBlock, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
+				pointStuff.gameObject.tag = "points";
+				pointStuff.transform.localScale  = new Vector3(.40f, .40f, .20f);
+				
+			}
+			
+			//creates a non point block with the damage tag
+			if(randys == 3 || randys == 4 || randys == 5)
+			{
+				// Unlike the other pickups, this one uses highPoint's x rather than the gap
+				// midpoint.
+				GameObject damages = (GameObject)Instantiate(damage, new Vector3(highPoint.transform.position.x, highPoint.transform.position.y, -.10f), Quaternion.identity);
+				damages.gameObject.tag = "damage";
+
+			}
+			if(randys == 6)
+			{
+				GameObject spike = (GameObject)Instantiate(spikes, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, 0), Quaternion.identity);
+				spike.transform.localScale  = new Vector3(1, 1, .40f);
+				spike.gameObject.tag = "damage";
+				
+				
+			}
+			//instantiate the slowdown block
+			if(randys == 7)
+			{
+				GameObject slowDown = (GameObject)Instantiate(slowStuff, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, .35f), Quaternion.Euler(0,0,45));
+				slowDown.gameObject.tag = "SlowDown";
+			}
+			
+		}
+		
+		//makes sure that obstacle, which is are array that stores all the obstacles will destroy the object if it passes a certain point
+		for(var h = 0; h < this.obstacles.Length; h++)
+		{
+			// Removes blocks once they fall below endPoint, so the tagged set stays bounded.
+			if(obstacles[h].transform.position.y < endPoint.transform.position.y)
+			{
+				Destroy(obstacles[h].gameObject);
+			}
+		}
+		
+		
+		//if the bullets are behind or in front of the space shp, destroy the bullets
+		for(var j = 0; j < this.bullets.Length; j++)
+		{
+			if(bullets[j].transform.position.y < endPoint.transform.position.y || bullets[j].transform.position.y > highPoint.transform.position.y)
+			{
+				Destroy(bullets[j].gameObject);
+			}
+			
+		}
+	}
+}
