@@ -18,7 +18,7 @@ namespace UnityEngine
 
         /// <summary>The host's part of a scene load: creates the objects of the scene with this build
         /// index.</summary>
-        public static Action<int> sceneBuilder;
+        private static Action<int> sceneBuilder;
 
         /// <summary>A fresh start at the given scene: no objects, no pending calls, time as at start.
         /// PlayerPrefs stay (PlayerPrefs.DeleteAll clears them).</summary>
