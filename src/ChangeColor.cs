@@ -168,7 +168,7 @@ public class ChangeColor : MonoBehaviour
             player9.gameObject.GetComponent<Renderer>().material = PurpleCol;
             GreenTrail.SetActive(false);
             blueTrail.SetActive(true);
-            redTail.SetActive(true);
+            redTail.SetActive(false);
         }
         else if (ColorChangerVal == 4) //YELLOW
         {

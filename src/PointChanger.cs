@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows the last round's points and the best distance on the end screen, spins the model and bobs
+/// Shows the saved points and the best distance on the end screen, spins the model and bobs
 /// the title.
 /// </summary>
 public class PointChanger : MonoBehaviour {
@@ -17,7 +17,8 @@ public class PointChanger : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        pointCount = PlayerColliderChecker.pointCount;
+        // The saved total: PlayerColliderChecker.pointCount holds it only after a pickup this session.
+        pointCount = PlayerPrefs.GetInt("points");
         gameText.gameObject.GetComponent<TextMesh>().text = pointCount.ToString();
 
         // Only a longer run replaces the static best, so it keeps the maximum across scenes for

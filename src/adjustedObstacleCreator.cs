@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Same block spawning and bullet cleanup as createObstacles, but no pickups or hazards are placed
-/// in the gap.
+/// Same block spawning, block cleanup and bullet cleanup as createObstacles, but no pickups or
+/// hazards are placed in the gap.
 /// </summary>
 public class adjustedObstacleCreator : MonoBehaviour 
 {
@@ -49,6 +49,15 @@ public class adjustedObstacleCreator : MonoBehaviour
 			obstacle.transform.localScale = new Vector3(improv, improv,.30f);
 			obstacle2.transform.localScale = new Vector3(improv1,  improv1,.30f);
 			
+		}
+		
+		// Blocks that fall below endPoint are removed, as in createObstacles.
+		for(var h = 0; h < this.obstacles.Length; h++)
+		{
+			if(obstacles[h].transform.position.y < endPoint.transform.position.y)
+			{
+				Destroy(obstacles[h].gameObject);
+			}
 		}
 		
 		//if the bullets are behind or in front of the space shp, destroy the bullets

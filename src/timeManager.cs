@@ -23,11 +23,12 @@ public class timeManager : MonoBehaviour
         currentSlowMo += Time.deltaTime;
         
        }
-       // Only timeScale is restored here, while fixedDeltaTime stays at 0.01.
+       // Both timeScale and the physics step go back to normal speed.
        if(currentSlowMo >= slowDownLength){
            
            currentSlowMo = 0.0f;
            Time.timeScale = 1.0f;
+           Time.fixedDeltaTime = Time.timeScale * 0.02f;
 
        }
     }

@@ -19,13 +19,15 @@ public class ScreenTests : Fresh
     static string Label(GameObject gameObject) => gameObject.GetComponent<TextMesh>().text;
 
     [Fact]
-    public void TheEndScreenShowsTheRunsPointsAndTheBestDistanceAndSpinsAndBobs()
+    public void TheEndScreenShowsTheSavedPointsAndTheBestDistanceAndSpinsAndBobs()
     {
-        PlayerColliderChecker.pointCount = 9;
+        // A new session: no pickup yet, so only the saved total holds the points.
+        PlayerPrefs.SetInt("points", 9);
         PlayerColliderChecker.distanceCount = 30;
         PointChanger.distanceCount = 50;
         var screen = EndScreen();
         Assert.Equal("9", Label(screen.gameText));
+        Assert.Equal(9, PointChanger.pointCount);
         Assert.Equal("50", Label(screen.distanceText));
 
         Host.Frames(119);
@@ -51,6 +53,7 @@ public class ScreenTests : Fresh
         Assert.Equal(0.93f, detector.healthBar.transform.localScale.x, 4);
 
         for (int hit = 2; hit <= 14; hit++) Host.Collide(target, Tagged("Bullets"));
+        Assert.Equal(0.02f, detector.healthBar.transform.localScale.x, 4);
         Host.Frame();
         Assert.NotNull(GameObject.FindGameObjectWithTag("target"));
         Host.Collide(target, Tagged("Bullets"));

@@ -95,6 +95,12 @@ public class ShopTests : Fresh
         Assert.True(painter.redTail.activeSelf);
         Assert.False(painter.blueTrail.activeSelf);
         Assert.False(painter.GreenTrail.activeSelf);
+
+        ChooseColor.color = 3;
+        painter = Painter();
+        Host.Frame();
+        Assert.True(painter.blueTrail.activeSelf);
+        Assert.False(painter.redTail.activeSelf || painter.GreenTrail.activeSelf);
     }
 
     [Fact]
