@@ -23,7 +23,7 @@ public class PlayerColliderChecker : MonoBehaviour {
 						// Spawns 100 debris pieces (two sizes per pass), weightless with a tiny
 						// push, to show the craft breaking apart.
 						for (int i =0; i<50; i++){
-			GameObject clone = Instantiate( tailObj , transform.position , transform.rotation) as GameObject;
+			GameObject clone = Instantiate( tailObj , transform.position , transform.rotation);
 				float randomSize = Random.Range( 0f, 0.5f ); 
 				clone.transform.localScale = new Vector3( randomSize, randomSize , randomSize); 
 				clone.AddComponent<Rigidbody>(); 
@@ -32,7 +32,7 @@ public class PlayerColliderChecker : MonoBehaviour {
 				clone.GetComponent<Rigidbody>().isKinematic = false; 
 
 
-				GameObject clone1 = Instantiate(tailObj , transform.position , transform.rotation) as GameObject;
+				GameObject clone1 = Instantiate(tailObj , transform.position , transform.rotation);
 				float randomSize1 = Random.Range( 0f , 0.3f ); 
 				clone1.transform.localScale = new Vector3( randomSize1, randomSize1 , randomSize1); 
 				clone1.AddComponent<Rigidbody>(); 
@@ -54,7 +54,7 @@ public class PlayerColliderChecker : MonoBehaviour {
 						if(distanceCount > PointChanger.distanceCount){
 							PointChanger.distanceCount = distanceCount;
 
-							PlayerPrefs.SetInt("highScore", (int)(distanceCount));
+							PlayerPrefs.SetInt("highScore", distanceCount);
 						}
 		    // Static counter survives scene reloads, so an ad is tried every eighth crash; if none
 		    // is ready, that turn is skipped and the count restarts.

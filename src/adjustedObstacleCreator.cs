@@ -34,8 +34,8 @@ public class adjustedObstacleCreator : MonoBehaviour
 		{
 			// Counting the next 4 units from the current height keeps rows spaced by actual climb.
 			startPos = highPoint.transform.position.y;
-			GameObject obstacle = (GameObject)Instantiate(block, new Vector3(-3, highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
-			GameObject obstacle2 = (GameObject)Instantiate(block, new Vector3(3, highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
+			GameObject obstacle = Instantiate(block, new Vector3(-3, highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
+			GameObject obstacle2 = Instantiate(block, new Vector3(3, highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
 			
 			//sets the tag of the blocks to obstacles
 			obstacle.gameObject.tag = "obstacle";

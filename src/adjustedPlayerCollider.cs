@@ -34,7 +34,7 @@ public class adjustedPlayerCollider : MonoBehaviour
 			// Fifty passes spawn two debris pieces each, 100 in all.
 			for(var c = 0; c < 50; c++)
 			{
-				GameObject tail = (GameObject)Instantiate(tailObj, this.transform.position, this.transform.rotation);
+				GameObject tail = Instantiate(tailObj, this.transform.position, this.transform.rotation);
 				// With int 0 and float .5f the float overload applies, so the scale falls anywhere
 				// from 0 to 0.5.
 				float randomRat = Random.Range(0, .5f);
@@ -48,7 +48,7 @@ public class adjustedPlayerCollider : MonoBehaviour
 				tail.GetComponent<Rigidbody>().useGravity = false;
 				tail.GetComponent<Rigidbody>().isKinematic = false;
 				
-				GameObject tail1 = (GameObject)Instantiate(tailObj, this.transform.position, this.transform.rotation);
+				GameObject tail1 = Instantiate(tailObj, this.transform.position, this.transform.rotation);
 				float randomRat1 = Random.Range(0, .3f);
 				
 				tail1.transform.localScale = new Vector3(randomRat1, randomRat1, randomRat1);

@@ -48,7 +48,7 @@ public class buttons : MonoBehaviour {
 		// parameter.
 		Application.OpenURL( 
 			TWITTER_ADDRESS + "?text=" +
-		    WWW.EscapeURL(nameParameter + "\n" + descriptionParam + (PointChanger.distanceCount).ToString()
+		    WWW.EscapeURL(nameParameter + "\n" + descriptionParam + PointChanger.distanceCount.ToString()
 		    +"\n"+link)); 	
 	    // Points are granted as soon as the page opens; nothing confirms the tweet was posted.
 	    int pointCount = PlayerPrefs.GetInt("points");//get current point count
@@ -63,7 +63,7 @@ public class buttons : MonoBehaviour {
 	public void shareScoreOnFacebook() {
 		// Only the app ID and the score placement are built here; the parameters are joined
 		// without escaping.
-		Application.OpenURL("https://www.facebook.com/dialog/feed?app_id="+AppID+"&link="+Link+"&picture="+Picture+"&caption="+Caption+(PointChanger.distanceCount).ToString()+"&description="+Description);
+		Application.OpenURL("https://www.facebook.com/dialog/feed?app_id="+AppID+"&link="+Link+"&picture="+Picture+"&caption="+Caption+PointChanger.distanceCount.ToString()+"&description="+Description);
 	    int pointCount = PlayerPrefs.GetInt("points");//get current point count
 	    pointCount += 100;
 	    PlayerPrefs.SetInt("points", pointCount);

@@ -44,8 +44,8 @@ public class createObstacles : MonoBehaviour
 			// The new baseline is the current height, not startPos+4, so the spacing is counted
 			// from where the last row actually spawned.
 			startPos = highPoint.transform.position.y;
-			GameObject obstacle = (GameObject)Instantiate(block, new Vector3(-3, highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
-			GameObject obstacle2 = (GameObject)Instantiate(block, new Vector3(3, highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
+			GameObject obstacle = Instantiate(block, new Vector3(-3, highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
+			GameObject obstacle2 = Instantiate(block, new Vector3(3, highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
 			
 			//sets the tag of the blocks to obstacles
 			obstacle.gameObject.tag = "obstacle";
@@ -66,7 +66,7 @@ public class createObstacles : MonoBehaviour
 				// 45°, a block scaled s reaches s/√2 from its centre. With improv 3, the left edge
 				// is at -3+2.12 = -0.88 and the right edge at 3-1.41 = 1.59, so the midpoint is
 				// about 0.35.
-				GameObject pointStuff = (GameObject)Instantiate(pointBlock, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
+				GameObject pointStuff = Instantiate(pointBlock, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
 				pointStuff.gameObject.tag = "points";
 				pointStuff.transform.localScale  = new Vector3(.40f, .40f, .20f);
 				
@@ -77,13 +77,13 @@ public class createObstacles : MonoBehaviour
 			{
 				// Unlike the other pickups, this one uses highPoint's x rather than the gap
 				// midpoint.
-				GameObject damages = (GameObject)Instantiate(damage, new Vector3(highPoint.transform.position.x, highPoint.transform.position.y, -.10f), Quaternion.identity);
+				GameObject damages = Instantiate(damage, new Vector3(highPoint.transform.position.x, highPoint.transform.position.y, -.10f), Quaternion.identity);
 				damages.gameObject.tag = "damage";
 
 			}
 			if(randys == 6)
 			{
-				GameObject spike = (GameObject)Instantiate(spikes, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, 0), Quaternion.identity);
+				GameObject spike = Instantiate(spikes, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, 0), Quaternion.identity);
 				spike.transform.localScale  = new Vector3(1, 1, .40f);
 				spike.gameObject.tag = "damage";
 				
@@ -92,7 +92,7 @@ public class createObstacles : MonoBehaviour
 			//instantiate the slowdown block
 			if(randys == 7)
 			{
-				GameObject slowDown = (GameObject)Instantiate(slowStuff, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, .35f), Quaternion.Euler(0,0,45));
+				GameObject slowDown = Instantiate(slowStuff, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, .35f), Quaternion.Euler(0,0,45));
 				slowDown.gameObject.tag = "SlowDown";
 			}
 			
