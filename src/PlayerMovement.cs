@@ -71,7 +71,6 @@ public class PlayerMovement : MonoBehaviour {
 			}
 			
 			
-			float RotaryVal = degree;
 			// Each tap alternates a turn of +90 or -90 degrees, so the craft zigzags between two
 			// headings.
 			if (Input.GetKeyDown (KeyCode.Space) || swipeControls.tap == true) {
@@ -90,7 +89,6 @@ public class PlayerMovement : MonoBehaviour {
 			movementHeight = player.transform.position.y - initialHeight;
 			movement.text = ((int)(movementHeight)).ToString();
 			player.transform.rotation = Quaternion.Euler (0,0, degree);  
-			Vector3 dirValue = player.transform.position; 
 			// Bullets above highPoint or below endPoint are removed so off-screen ones do not pile
 			// up.
 			bullets = GameObject.FindGameObjectsWithTag ("Bullets");

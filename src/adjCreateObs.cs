@@ -29,8 +29,6 @@ using UnityEngine;
          obstacles = GameObject.FindGameObjectsWithTag("obstacle");
          bullets = GameObject.FindGameObjectsWithTag("Bullets");
 
-         int rndNumber = Random.Range(1,10);
-
          // A new row appears every 4 units climbed. The reference height resets to the current
          // height rather than adding 4, so a large jump spawns only one row.
          if(highPoint.transform.position.y >= (startPos + 4.0f)){

@@ -28,7 +28,6 @@ public class adjustedObstacleCreator : MonoBehaviour
 		bullets = GameObject.FindGameObjectsWithTag("Bullets");
 		obstacles = GameObject.FindGameObjectsWithTag("obstacle");
 		
-		int randys = Random.Range(1, 10);
 		//makes sure that we created blocks are 4 units far apart
 		if(highPoint.transform.position.y >= (startPos+4))
 		{
