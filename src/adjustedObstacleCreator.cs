@@ -40,13 +40,13 @@ public class adjustedObstacleCreator : MonoBehaviour
 			obstacle.gameObject.tag = "obstacle";
 			obstacle2.gameObject.tag = "obstacle";
 			
-			float improv = Random.Range(1f, 5f);
+			float leftScale = Random.Range(1f, 5f);
 			// The sizes always sum to 5, e.g. 2.2 and 2.8, so the two blocks together close the
 			// same total width.
-			float improv1 = 5 - improv;
+			float rightScale = 5 - leftScale;
 			
-			obstacle.transform.localScale = new Vector3(improv, improv,.30f);
-			obstacle2.transform.localScale = new Vector3(improv1,  improv1,.30f);
+			obstacle.transform.localScale = new Vector3(leftScale, leftScale,.30f);
+			obstacle2.transform.localScale = new Vector3(rightScale,  rightScale,.30f);
 			
 		}
 		

@@ -37,9 +37,9 @@ public class adjustedPlayerCollider : MonoBehaviour
 				GameObject tail = Instantiate(tailObj, this.transform.position, this.transform.rotation);
 				// With int 0 and float .5f the float overload applies, so the scale falls anywhere
 				// from 0 to 0.5.
-				float randomRat = Random.Range(0, .5f);
+				float randomSize = Random.Range(0, .5f);
 				
-				tail.transform.localScale = new Vector3(randomRat, randomRat, randomRat);
+				tail.transform.localScale = new Vector3(randomSize, randomSize, randomSize);
 				//adds the rigidbody componentb
 				tail.AddComponent<Rigidbody>();
 				//adds a force to the rigidbody
@@ -49,9 +49,9 @@ public class adjustedPlayerCollider : MonoBehaviour
 				tail.GetComponent<Rigidbody>().isKinematic = false;
 				
 				GameObject tail1 = Instantiate(tailObj, this.transform.position, this.transform.rotation);
-				float randomRat1 = Random.Range(0, .3f);
+				float randomSize1 = Random.Range(0, .3f);
 				
-				tail1.transform.localScale = new Vector3(randomRat1, randomRat1, randomRat1);
+				tail1.transform.localScale = new Vector3(randomSize1, randomSize1, randomSize1);
 				//adds the rigidbody componentb
 				tail1.AddComponent<Rigidbody>();
 				//adds a force to the rigidbody

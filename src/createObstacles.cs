@@ -37,7 +37,7 @@ public class createObstacles : MonoBehaviour
 		
 		// The int overload excludes the max, so this is 1 to 9. Rolls of 8 and 9 spawn nothing
 		// extra in the gap.
-		int randys = Random.Range(1, 10);
+		int roll = Random.Range(1, 10);
 		//makes sure that we created blocks are 4 units far apart
 		if(highPoint.transform.position.y >= (startPos+4))
 		{
@@ -51,29 +51,29 @@ public class createObstacles : MonoBehaviour
 			obstacle.gameObject.tag = "obstacle";
 			obstacle2.gameObject.tag = "obstacle";
 
-			float improv = Random.Range(1f, 5f);
+			float leftScale = Random.Range(1f, 5f);
 			// The two sizes always sum to 5, e.g. 3.5 on the left leaves 1.5 on the right, so the
 			// gap moves sideways while its width stays similar.
-			float improv1 = 5 - improv;
+			float rightScale = 5 - leftScale;
 			
-			obstacle.transform.localScale = new Vector3(improv, improv,.30f);
-			obstacle2.transform.localScale = new Vector3(improv1,  improv1,.30f);
+			obstacle.transform.localScale = new Vector3(leftScale, leftScale,.30f);
+			obstacle2.transform.localScale = new Vector3(rightScale,  rightScale,.30f);
 			
 			//creates a point blocK
-			if(randys == 1 || randys == 2)
+			if(roll == 1 || roll == 2)
 			{
 				// This is the midpoint of the gap, treating each block as a unit square. Rotated
-				// 45°, a block scaled s reaches s/√2 from its centre. With improv 3, the left edge
+				// 45°, a block scaled s reaches s/√2 from its centre. With leftScale 3, the left edge
 				// is at -3+2.12 = -0.88 and the right edge at 3-1.41 = 1.59, so the midpoint is
 				// about 0.35.
-				GameObject pointStuff = Instantiate(pointBlock, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
-				pointStuff.gameObject.tag = "points";
-				pointStuff.transform.localScale  = new Vector3(.40f, .40f, .20f);
+				GameObject pointPickup = Instantiate(pointBlock, new Vector3(0.5f*(-3+leftScale/Mathf.Sqrt(2)+(3-rightScale/Mathf.Sqrt(2))), highPoint.transform.position.y, 0), Quaternion.Euler(0,0,45));
+				pointPickup.gameObject.tag = "points";
+				pointPickup.transform.localScale  = new Vector3(.40f, .40f, .20f);
 				
 			}
 			
 			//creates a non point block with the damage tag
-			if(randys == 3 || randys == 4 || randys == 5)
+			if(roll == 3 || roll == 4 || roll == 5)
 			{
 				// Unlike the other pickups, this one uses highPoint's x rather than the gap
 				// midpoint.
@@ -81,18 +81,18 @@ public class createObstacles : MonoBehaviour
 				damages.gameObject.tag = "damage";
 
 			}
-			if(randys == 6)
+			if(roll == 6)
 			{
-				GameObject spike = Instantiate(spikes, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, 0), Quaternion.identity);
+				GameObject spike = Instantiate(spikes, new Vector3(0.5f*(-3+leftScale/Mathf.Sqrt(2)+(3-rightScale/Mathf.Sqrt(2))), highPoint.transform.position.y, 0), Quaternion.identity);
 				spike.transform.localScale  = new Vector3(1, 1, .40f);
 				spike.gameObject.tag = "damage";
 				
 				
 			}
 			//instantiate the slowdown block
-			if(randys == 7)
+			if(roll == 7)
 			{
-				GameObject slowDown = Instantiate(slowStuff, new Vector3(0.5f*(-3+improv/Mathf.Sqrt(2)+(3-improv1/Mathf.Sqrt(2))), highPoint.transform.position.y, .35f), Quaternion.Euler(0,0,45));
+				GameObject slowDown = Instantiate(slowStuff, new Vector3(0.5f*(-3+leftScale/Mathf.Sqrt(2)+(3-rightScale/Mathf.Sqrt(2))), highPoint.transform.position.y, .35f), Quaternion.Euler(0,0,45));
 				slowDown.gameObject.tag = "SlowDown";
 			}
 			
