@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-/// <summary>Jobs 3 and 4: the endless run, its crash and its pickups, in the scene the example builds.</summary>
+/// <summary>The endless run, its crash and its pickups, in the scene the example builds.</summary>
 public class EndlessRunTests : Fresh
 {
     [Fact]

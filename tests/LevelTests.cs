@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 6 and 7: level select and level play.</summary>
+/// <summary>Level select and level play.</summary>
 public class LevelTests : Fresh
 {
     static selector LevelSelect()

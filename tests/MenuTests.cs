@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 and 2: the main menu and the sound toggle, in the scenes the example builds.</summary>
+/// <summary>The main menu and the sound toggle, in the scenes the example builds.</summary>
 public class MenuTests : Fresh
 {
     static int Press(Action<MainMenuMover> handler)

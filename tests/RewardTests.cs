@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 10: the rating and social rewards and their offers.</summary>
+/// <summary>The rating and social rewards and their offers.</summary>
 public class RewardTests : Fresh
 {
     [Fact]

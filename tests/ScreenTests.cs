@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 5, 12 and 13: the end screen, the targets and the scroller.</summary>
+/// <summary>The end screen, the targets and the scroller.</summary>
 public class ScreenTests : Fresh
 {
     static PointChanger EndScreen()

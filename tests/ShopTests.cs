@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 8 and 9: the theme shop and the themes.</summary>
+/// <summary>The theme shop and the themes.</summary>
 public class ShopTests : Fresh
 {
     static ThemeBuyer Shop(int points)

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 11: the tutorial pages, the in-game tutorial and the directions screen.</summary>
+/// <summary>The tutorial pages, the in-game tutorial and the directions screen.</summary>
 public class TutorialTests : Fresh
 {
     [Fact]
